@@ -108,7 +108,8 @@ public class Advertising : MonoBehaviour
     // -- Monstrando Banner
     public void ShowBanner()
     {
-        Debug.Log("[AdvertisingSample] ShowInterstitial called");
+        bannerId = UM_AdManager.CreateAdBanner();
+        Debug.Log("[AdvertisingSample] ShowBanner called");
     }
 
     // -- Escondendo Banner
