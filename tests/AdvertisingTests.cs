@@ -8,13 +8,6 @@ public class AdvertisingTests
 {
     readonly Advertising advertising = new() { unityAdAndroidId = "id", unityAdIosId = "ios", oneSignalAppId = "app" };
 
-    public AdvertisingTests()
-    {
-        Application.platform = RuntimePlatform.Android;
-        Advertising.adShowed = false;
-        Advertisement.placementShown = null;
-    }
-
     [Theory]
     [InlineData(RuntimePlatform.IPhonePlayer, "ios")]
     [InlineData(RuntimePlatform.Android, "id")]
@@ -57,8 +50,10 @@ public class AdvertisingTests
     [InlineData("", null)]
     public void VideosShowOnlyWhenAnAdIsReady(string id, string placement)
     {
+        Advertising.adShowed = false;
+        Advertisement.placementShown = null;
         ShowResult? reward = null;
-        advertising.unityAdAndroidId = id;
+        advertising.unityAdAndroidId = advertising.unityAdIosId = id;
         advertising.SendMessage("Awake");
         advertising.ShowUnityAdLogin();
         advertising.ShowUnityAdAndEarn(new ShowOptions { resultCallback = result => reward = result });
