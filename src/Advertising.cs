@@ -138,7 +138,7 @@ public class Advertising : MonoBehaviour
     //[Unity] Show Video Advertising and on Finish Earn
     public void ShowUnityAdAndEarn(ShowOptions options)
     {
-        if (Advertisement.IsReady())
+        if (Advertisement.IsReady("rewardedVideo"))
         {
             // If no ad is ready, the callback in options never runs, so no reward is given.
             Advertisement.Show("rewardedVideo", options);

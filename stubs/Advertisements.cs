@@ -17,7 +17,7 @@ public static class Advertisement
 
     public static void Initialize(string gameId, bool testMode) => Advertisement.gameId = gameId;
 
-    public static bool IsReady() => !string.IsNullOrEmpty(gameId);
+    public static bool IsReady(string placementId = "default") => !string.IsNullOrEmpty(gameId);
 
     public static void Show(ShowOptions options) => Show("default", options);
 
